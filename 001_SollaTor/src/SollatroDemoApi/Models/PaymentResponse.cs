@@ -1,0 +1,7 @@
+namespace SollatroDemoApi.Models
+{
+    public class PaymentResponse : EasyPaymentResponse
+    {
+        
+    }
+}
