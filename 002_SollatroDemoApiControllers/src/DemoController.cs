@@ -241,6 +241,7 @@ namespace SollatroDemoApi.Controllers
             parameters.amount = Convert.ToDecimal(amount);
             parameters.currency = currency;
             parameters.document_no = document_no;
+            parameters.exchange_rate = Convert.ToDecimal(exchange_rate);
 
             var sollaTor = new SollaTor.SollaTor(ConfigReader.Read("SollatroIV.Client.SecretKey"), true);
 
@@ -295,7 +296,7 @@ namespace SollatroDemoApi.Controllers
                     ratio_code = parameter.ratio_code ?? string.Empty,
                     ratio_code_method = parameter.ratio_code_method ?? string.Empty,
                     company_amount = parameter.company_amount ?? string.Empty,
-                    transaction_type = TransactionType.Pay,
+                    transaction_type = TransactionType.Sales,
                     pos_type = parameter.pos_type,
                     add_commission = parameter.add_commission,
                     instalment = parameter.instalment,
@@ -440,7 +441,7 @@ namespace SollatroDemoApi.Controllers
                 session_id = session_id,
                 token_id = token_id,
                 reference_no = ref_val,
-                transaction_type = TransactionType.Pay,
+                transaction_type = TransactionType.Sales,
                 amount = SollatroHelper.FormatWithoutDecimalSeperator(parameters.amount),
                 add_comission_amount = parameters.add_comission_amount,
                 ratio_code = parameters.ratio_code,

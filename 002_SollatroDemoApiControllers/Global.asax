@@ -1,0 +1,1 @@
+<%@ Application Inherits="SollatroDemoApi.MvcApplication" Language="C#" %>

@@ -1,0 +1,91 @@
+// Starts the demo application and the gateway stand-in as the README's start command does, and
+// walks the pages over HTTP with one cookie jar, so that Session carries from page to page.
+using System.Diagnostics;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SollaTor.Tests;
+
+public sealed class Servers : IDisposable
+{
+    private readonly Process _start;
+
+    public Servers()
+    {
+        var root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "start.sh")))
+            root = Path.GetDirectoryName(root);
+        _start = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "start.sh")) { WorkingDirectory = root, RedirectStandardOutput = true });
+        _start.OutputDataReceived += (_, _) => { };
+        _start.BeginOutputReadLine();
+        using var client = new HttpClient();
+        for (var i = 0; i < 240; i++)
+        {
+            try
+            {
+                if (client.GetAsync(Demo.App + "Demo/Index").Result.IsSuccessStatusCode && client.GetAsync(Demo.Gateway + "ratios").Result.StatusCode == HttpStatusCode.Unauthorized)
+                    return;
+            }
+            catch (AggregateException) { }
+            Thread.Sleep(1000);
+        }
+        throw new TimeoutException("start.sh did not serve the application");
+    }
+
+    public void Dispose()
+    {
+        Process.Start("kill", "-TERM " + _start.Id).WaitForExit();
+        _start.WaitForExit(30000);
+    }
+}
+
+[CollectionDefinition("servers")]
+public class ServersCollection : ICollectionFixture<Servers> { }
+
+[Collection("servers")]
+public abstract class Demo
+{
+    public const string App = "http://127.0.0.1:5000/";
+    public const string Gateway = "http://127.0.0.1:5001/";
+    private readonly HttpClient _client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { Timeout = TimeSpan.FromMinutes(3) };
+
+    protected string Get(string url)
+    {
+        var response = _client.GetAsync(Absolute(url)).Result;
+        var text = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.IsSuccessStatusCode, $"{url}: {(int)response.StatusCode} {text}");
+        return text;
+    }
+
+    protected string Post(string url, params string[] fields) => Post(url, Pairs(fields));
+
+    protected string Post(string url, IEnumerable<KeyValuePair<string, string>> fields)
+    {
+        var response = _client.PostAsync(Absolute(url), new FormUrlEncodedContent(fields)).Result;
+        var text = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.IsSuccessStatusCode, $"{url}: {(int)response.StatusCode} {text}");
+        LastUrl = response.RequestMessage.RequestUri.ToString();
+        return text;
+    }
+
+    protected string LastUrl { get; private set; }
+
+    // Fills the page's form (the first, or the one posting to action) with the hidden values and the
+    // fields given, then posts it where it points, as a browser would.
+    protected string Submit(string page, string action = null, params string[] fields)
+    {
+        var forms = Regex.Matches(page, "<form[^>]*action=\"([^\"]*)\"[^>]*>(.*?)</form>", RegexOptions.Singleline);
+        var form = forms.First(f => action == null || f.Groups[1].Value.Contains(action));
+        var values = Regex.Matches(form.Groups[2].Value, "<input[^>]*type=\"hidden\"[^>]*name=\"([^\"]*)\"[^>]*value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        foreach (var pair in Pairs(fields))
+            values[pair.Key] = pair.Value;
+        return Post(WebUtility.HtmlDecode(form.Groups[1].Value), values);
+    }
+
+    private static IEnumerable<KeyValuePair<string, string>> Pairs(string[] fields) =>
+        Enumerable.Range(0, fields.Length / 2).Select(i => KeyValuePair.Create(fields[2 * i], fields[2 * i + 1]));
+
+    private static string Absolute(string url) => url.StartsWith("http") ? url : App + url.TrimStart('/');
+}
