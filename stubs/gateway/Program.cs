@@ -244,7 +244,7 @@ JsonObject Pay(JsonObject card, JsonObject body, decimal amount, int instalment,
         ["bank_id"] = (string)bank["bank_id"], ["bank_name"] = (string)bank["bank_name"], ["card_no"] = Mask((string)card["pan"]), ["card_no_masked"] = Mask((string)card["pan"]),
         ["card_holder"] = Text(body["card_holder"]), ["card_type"] = (string)card["card_type"], ["card_brand_name"] = (string)card["card_brand_name"], ["instalment"] = instalment,
         ["is_tds"] = tds, ["is_succeed"] = succeeded, ["is_transferred"] = false, ["reference_no"] = Text(body["reference_no"]), ["note"] = Text(body["description"]),
-        ["email"] = Text(body["card_holder_mail"]), ["phone"] = Text(body["card_holder_phone"]), ["authorization_code"] = succeeded ? $"A{id:D5}" : ""
+        ["email"] = Text(body["card_holder_mail"]), ["phone"] = Text(body["card_holder_phone"]), ["authorization_code"] = succeeded ? $"A{id:D5}" : "", ["bank_authorization_code"] = succeeded ? $"A{id:D5}" : ""
     };
     AddFigures(t, amount, (decimal)rate["ratio"], addCommission);
     if (!succeeded)

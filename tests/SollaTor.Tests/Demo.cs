@@ -71,18 +71,21 @@ public abstract class Demo
 
     protected string LastUrl { get; private set; }
 
-    // Fills the page's form (the first, or the one posting to action) with the hidden values and the
-    // fields given, then posts it where it points, as a browser would.
+    // Fills the page's form (the first, or the one posting to action) with the values it holds and
+    // the fields given, then posts it where it points, as a browser would.
     protected string Submit(string page, string action = null, params string[] fields)
     {
         var forms = Regex.Matches(page, "<form[^>]*action=\"([^\"]*)\"[^>]*>(.*?)</form>", RegexOptions.Singleline);
         var form = forms.First(f => action == null || f.Groups[1].Value.Contains(action));
-        var values = Regex.Matches(form.Groups[2].Value, "<input[^>]*type=\"hidden\"[^>]*name=\"([^\"]*)\"[^>]*value=\"([^\"]*)\"")
-            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        var values = new Dictionary<string, string>();
+        foreach (var input in Regex.Matches(form.Groups[2].Value, "<input[^>]*>").Select(m => m.Value).Where(i => !i.Contains("type=\"checkbox\"")))
+            values.TryAdd(Attribute(input, "name"), WebUtility.HtmlDecode(Attribute(input, "value")));
         foreach (var pair in Pairs(fields))
             values[pair.Key] = pair.Value;
         return Post(WebUtility.HtmlDecode(form.Groups[1].Value), values);
     }
+
+    private static string Attribute(string tag, string name) => Regex.Match(tag, $" {name}=\"([^\"]*)\"").Groups[1].Value;
 
     private static IEnumerable<KeyValuePair<string, string>> Pairs(string[] fields) =>
         Enumerable.Range(0, fields.Length / 2).Select(i => KeyValuePair.Create(fields[2 * i], fields[2 * i + 1]));
