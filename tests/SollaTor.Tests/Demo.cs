@@ -55,6 +55,7 @@ public abstract class Demo
         var response = _client.GetAsync(Absolute(url)).Result;
         var text = response.Content.ReadAsStringAsync().Result;
         Assert.True(response.IsSuccessStatusCode, $"{url}: {(int)response.StatusCode} {text}");
+        LastUrl = response.RequestMessage.RequestUri.ToString();
         return text;
     }
 
@@ -90,5 +91,6 @@ public abstract class Demo
     private static IEnumerable<KeyValuePair<string, string>> Pairs(string[] fields) =>
         Enumerable.Range(0, fields.Length / 2).Select(i => KeyValuePair.Create(fields[2 * i], fields[2 * i + 1]));
 
-    private static string Absolute(string url) => url.StartsWith("http") ? url : App + url.TrimStart('/');
+    // A relative address is resolved against the page last shown, as a browser does.
+    private Uri Absolute(string url) => new(new Uri(LastUrl ?? App), url);
 }
