@@ -6,7 +6,6 @@ namespace SollaTor.Tests;
 
 public class CardFormTests : Demo
 {
-    private static string Row(string name, string value) => $"<tr><th>{name}</th><td>{value}</td></tr>";
 
     // The card goes to the gateway, which sends session_id, token_id and ref_val on to ChargeTransaction.
     private string PayByCard(string cardPage)

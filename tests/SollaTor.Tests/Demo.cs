@@ -72,6 +72,8 @@ public abstract class Demo
 
     protected string LastUrl { get; private set; }
 
+    protected static string Row(string name, string value) => $"<tr><th>{name}</th><td>{value}</td></tr>";
+
     // Fills the page's form (the first, or the one posting to action) with the values it holds and
     // the fields given, then posts it where it points, as a browser would.
     protected string Submit(string page, string action = null, params string[] fields)

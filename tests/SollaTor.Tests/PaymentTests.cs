@@ -6,7 +6,6 @@ public class PaymentTests : Demo
 {
     private const string Pays = "4155650100416111", NeedsTds = "5400010000000004", Declined = "4508034508034509";
 
-    private static string Row(string name, string value) => $"<tr><th>{name}</th><td>{value}</td></tr>";
 
     [Fact]
     public void PaymentWithoutTdsShowsTheRequestAndTheReply()
