@@ -19,7 +19,7 @@ var transactions = new ConcurrentDictionary<string, JsonObject>();
 var tokens = new ConcurrentDictionary<string, (string Token, JsonObject Card, JsonObject Payment)>();
 var mailOrders = new ConcurrentDictionary<string, JsonObject>();
 var counter = 1100;
-var json = new JsonSerializerOptions { PropertyNamingPolicy = null };
+var json = new JsonSerializerOptions { PropertyNamingPolicy = null, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
 foreach (var node in data["transactions"].AsArray())
 {

@@ -6,7 +6,6 @@ public class PaymentTests : Demo
 {
     private const string Pays = "4155650100416111", NeedsTds = "5400010000000004", Declined = "4508034508034509";
 
-
     [Fact]
     public void PaymentWithoutTdsShowsTheRequestAndTheReply()
     {
