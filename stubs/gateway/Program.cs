@@ -156,9 +156,9 @@ JsonObject TransactionList(JsonObject body)
     var from = Text(body["datab"]);
     var to = Text(body["datbi"]);
     var unsucceeded = body["show_unsucceed"] == null || Bool(body["show_unsucceed"]);
-    var rows = transactions.Values.Where(t => string.CompareOrdinal(((string)t["xact_date"])[..10], from) >= 0 && string.CompareOrdinal(((string)t["xact_date"])[..10], to) <= 0)
+    var rows = transactions.Values.Where(t => ((string)t["xact_date"])[..10] is var day && string.CompareOrdinal(day, from) >= 0 && string.CompareOrdinal(day, to) <= 0)
         .Where(t => unsucceeded || (bool)t["is_succeed"]).OrderBy(t => (string)t["xact_date"]).ToList();
-    var limit = Int(body["limit"]) > 0 ? Int(body["limit"]) : rows.Count;
+    var limit = Int(body["limit"]) is > 0 and var asked ? asked : rows.Count;
     return new JsonObject
     {
         ["object_name"] = "list", ["total"] = rows.Count, ["total_count"] = rows.Count, ["limit"] = limit, ["has_more"] = rows.Count > limit,

@@ -50,20 +50,15 @@ public abstract class Demo
     public const string Gateway = "http://127.0.0.1:5001/";
     private readonly HttpClient _client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { Timeout = TimeSpan.FromMinutes(3) };
 
-    protected string Get(string url)
-    {
-        var response = _client.GetAsync(Absolute(url)).Result;
-        var text = response.Content.ReadAsStringAsync().Result;
-        Assert.True(response.IsSuccessStatusCode, $"{url}: {(int)response.StatusCode} {text}");
-        LastUrl = response.RequestMessage.RequestUri.ToString();
-        return text;
-    }
+    protected string Get(string url) => Read(url, _client.GetAsync(Absolute(url)).Result);
 
     protected string Post(string url, params string[] fields) => Post(url, Pairs(fields));
 
-    protected string Post(string url, IEnumerable<KeyValuePair<string, string>> fields)
+    protected string Post(string url, IEnumerable<KeyValuePair<string, string>> fields) =>
+        Read(url, _client.PostAsync(Absolute(url), new FormUrlEncodedContent(fields)).Result);
+
+    private string Read(string url, HttpResponseMessage response)
     {
-        var response = _client.PostAsync(Absolute(url), new FormUrlEncodedContent(fields)).Result;
         var text = response.Content.ReadAsStringAsync().Result;
         Assert.True(response.IsSuccessStatusCode, $"{url}: {(int)response.StatusCode} {text}");
         LastUrl = response.RequestMessage.RequestUri.ToString();
