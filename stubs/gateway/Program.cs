@@ -89,7 +89,8 @@ app.MapPost("/card", (HttpRequest request) =>
 {
     var form = request.Form;
     CheckPublicKey(form["key"]);
-    var card = CardOf(form["pan"]);
+    var card = (JsonObject)CardOf(form["pan"]).DeepClone();
+    card["holder"] = (string)form["card_holder"];
     var session = Guid.NewGuid().ToString("N");
     var token = Guid.NewGuid().ToString("N");
     tokens[session] = (token, card, null);
@@ -227,7 +228,7 @@ JsonObject Charge(JsonObject body, JsonObject charge)
     }
     var installments = Text(charge["installments"]);
     var instalment = string.IsNullOrEmpty(installments) || Bool(charge["no_instalment"]) ? 1 : Int(JsonValue.Create(installments.Split(',')[0]));
-    return Pay(pending.Card, charge, Kurus(charge["amount"]), instalment, Bool(charge["add_comission_amount"]), true);
+    return Pay(pending.Card, charge, Kurus(charge["amount"]), instalment, Bool(charge["add_comission_amount"]), Bool(charge["tds_required"]));
 }
 
 JsonObject Pay(JsonObject card, JsonObject body, decimal amount, int instalment, bool addCommission, bool tds)
@@ -242,7 +243,7 @@ JsonObject Pay(JsonObject card, JsonObject body, decimal amount, int instalment,
     {
         ["id"] = id, ["xact_id"] = $"XT{DateTime.Now:yyyyMMdd}{id}", ["xact_date"] = DateTime.Now.ToString("s"), ["transaction_type"] = 1, ["currency"] = "TRY",
         ["bank_id"] = (string)bank["bank_id"], ["bank_name"] = (string)bank["bank_name"], ["card_no"] = Mask((string)card["pan"]), ["card_no_masked"] = Mask((string)card["pan"]),
-        ["card_holder"] = Text(body["card_holder"]), ["card_type"] = (string)card["card_type"], ["card_brand_name"] = (string)card["card_brand_name"], ["instalment"] = instalment,
+        ["card_holder"] = Text(body["card_holder"]) ?? (string)card["holder"], ["card_type"] = (string)card["card_type"], ["card_brand_name"] = (string)card["card_brand_name"], ["instalment"] = instalment,
         ["is_tds"] = tds, ["is_succeed"] = succeeded, ["is_transferred"] = false, ["reference_no"] = Text(body["reference_no"]), ["note"] = Text(body["description"]),
         ["email"] = Text(body["card_holder_mail"]), ["phone"] = Text(body["card_holder_phone"]), ["authorization_code"] = succeeded ? $"A{id:D5}" : "", ["bank_authorization_code"] = succeeded ? $"A{id:D5}" : ""
     };
