@@ -436,6 +436,8 @@ namespace SollatroDemoApi.Controllers
         public ActionResult ChargeTransaction(string session_id, string token_id, string ref_val)
         {
             ChargeComparisonParameters parameters = (ChargeComparisonParameters)Session["ChargeComparisonParameters"];
+            if (parameters == null)
+                return RedirectToAction("Index");
             var param = new ChargeParameters
             {
                 session_id = session_id,

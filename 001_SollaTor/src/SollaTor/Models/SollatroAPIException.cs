@@ -29,11 +29,11 @@ namespace SollaTor.Models
         }
 
         /// <summary>
-        /// type, code and result_code read straight from the wrapped Error.
+        /// type, code and result_code read from the wrapped Error, and are null when there is none.
         /// </summary>
         public string type
         {
-            get { return _error.type; }
+            get { return _error != null ? _error.type : null; }
         }
 
         /// <summary>
@@ -48,12 +48,12 @@ namespace SollaTor.Models
 
         public string code
         {
-            get { return _error.code; }
+            get { return _error != null ? _error.code : null; }
         }
 
         public string result_code
         {
-            get { return _error.result_code; }
+            get { return _error != null ? _error.result_code : null; }
         }
     }
 }
