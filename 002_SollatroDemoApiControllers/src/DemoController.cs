@@ -95,7 +95,7 @@ namespace SollatroDemoApi.Controllers
             ViewBag.data_ratio_code = parameter.data_ratio_code ?? "";
 
             ratioParameter.amount = SollatroHelper.FormatWithoutDecimalSeperator(parameter.data_amount);
-            ratioParameter.addcomission_to_amount = Convert.ToBoolean(parameter.data_add_commission_amount);
+            ratioParameter.addcomission_to_amount = parameter.data_add_commission_amount;
             ratioParameter.pos_type = Convert.ToInt32(parameter.data_pos_type);
             ratioParameter.card_type = parameter.data_card_type;
 
@@ -201,7 +201,7 @@ namespace SollatroDemoApi.Controllers
         public ActionResult TransactionDetail()
         {
             TransactionDetailParameters parameter = new TransactionDetailParameters();
-            parameter.xact_id = ConfigReader.Read("SollatroIV.Client.xact_id").ToString();
+            parameter.xact_id = ConfigReader.Read("SollatroIV.Client.xact_id");
 
             var sollaTor = new SollaTor.SollaTor(ConfigReader.Read("SollatroIV.Client.SecretKey"), true);
 
@@ -382,8 +382,6 @@ namespace SollatroDemoApi.Controllers
                     save_card = parameter.save_card
                 };
                 var response = sollaTor.TDSInitial(param);
-
-                var requestDict = new Dictionary<string, string>();
 
                 if (response.code == "100")
                 {

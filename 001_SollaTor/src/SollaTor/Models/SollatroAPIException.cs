@@ -11,7 +11,7 @@ namespace SollaTor.Models
         /// <summary>
         /// Set only by the Error constructor, and left null when the string constructor is used.
         /// </summary>
-        private Models.Error _error;
+        private Error _error;
 
         /// <summary>
         /// Set only by the string constructor.
