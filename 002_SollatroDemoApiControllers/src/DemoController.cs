@@ -147,14 +147,14 @@ namespace SollatroDemoApi.Controllers
         [HttpGet]
         public ActionResult EmbeddedFormwithBasicHtml(DemoParameter parameter)
         {
-            ChargeComparisonParameters param2 = new ChargeComparisonParameters() { amount = 1500, add_comission_amount = false, ratio_code = string.Empty, installments = string.Empty, no_instalment = false, tds_required = true };
-            Session["ChargeComparisonParameters"] = param2;
-            ViewBag.data_amount = SollatroHelper.FormatWithoutDecimalSeperator(param2.amount);
-            ViewBag.data_add_commission_amount = param2.add_comission_amount;
-            ViewBag.data_installments = param2.installments ?? "";
-            ViewBag.data_no_instalment = param2.no_instalment;
-            ViewBag.data_tds_required = param2.tds_required;
-            ViewBag.data_ratio_code = param2.ratio_code ?? "";
+            ChargeComparisonParameters param = new ChargeComparisonParameters() { amount = 1500, add_comission_amount = false, ratio_code = string.Empty, installments = string.Empty, no_instalment = false, tds_required = true };
+            Session["ChargeComparisonParameters"] = param;
+            ViewBag.data_amount = SollatroHelper.FormatWithoutDecimalSeperator(param.amount);
+            ViewBag.data_add_commission_amount = param.add_comission_amount;
+            ViewBag.data_installments = param.installments ?? "";
+            ViewBag.data_no_instalment = param.no_instalment;
+            ViewBag.data_tds_required = param.tds_required;
+            ViewBag.data_ratio_code = param.ratio_code ?? "";
             return View();
         }
 
